@@ -268,3 +268,13 @@ namespace velrara.device
 		#endregion
 	}
 }
+
+// ------------------------------------------------------------
+namespace velrara.device
+{
+	public enum EDrawDir { Horizontal, Vertical }
+
+	[Flags] public enum FLedColor { Red = 1, Green = 2 }
+
+	public enum RegValueType { String = 1, ExpandString = 2, Binary = 3, DWord = 4, MultiString = 7 }
+}
