@@ -102,8 +102,7 @@ namespace velrara.device.example
 		{
 			led.BlinkLed(FLedColor.Green, 3, 100);
 			device.SetTouchScreenEnable(true);
-			// HKEY_CURRENT_USER
-			Registry.SetValue(new IntPtr(unchecked((int)0x80000001)), "BatteryThreshold", 20);
+			Registry.SetValue(new IntPtr((int)Microsoft.Win32.RegistryHive.CurrentUser), "BatteryThreshold", 20);
 		}
 
 		private void cradle_OnCradleEnter(object sender, EventArgs e) {}
